@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class EquipUpgradeInfo : MonoBehaviour {
+
+	public UILabel labPrevious;
+	public UILabel labAfter;
+}
