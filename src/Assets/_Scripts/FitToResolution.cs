@@ -17,7 +17,9 @@ public class FitToResolution : MonoBehaviour {
 	protected MobileDevice device;
 
 	void Start () {
-	
+		float ratio = (float)Screen.width / Screen.height;	//4:3 ipad, 3:2 iphone, 16:9 iphone5
+		device = ratio > 1.6f ? MobileDevice.iphone5 : (ratio > 1.4f ? MobileDevice.iphone : MobileDevice.ipad);
+		isInit = true;
 	}
 	
 	// 用早期化方式，因为klg是9：7，而其他都是3：2，在awake修改其实只是iphone可用

@@ -1,0 +1,7 @@
+public class Equip : Props {
+	public StatEquip eStat{
+		get{
+			return stat;
+		}
+	}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+//奖励：图标加数字
+public class LabelInGroup : MonoBehaviour {
+	public UILabel label;
+}

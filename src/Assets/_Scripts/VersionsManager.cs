@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class VersionsManager : MonoBehaviour {
+
+	public VersionType version;
+
+	public static VersionsManager instance;
+
+	void Awake(){instance = this;}
+}
