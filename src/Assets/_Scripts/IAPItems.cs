@@ -22,15 +22,15 @@ public class IAPItems  {
 
     public static string IAP_FewGold {
         get {
-            string letter = string.Empty;
+            string productId = string.Empty;
 
             switch (VersionsManager.instance.version) {
                 case VersionType.ChineseZombies:
-                    letter = czFewGold;
+                    productId = czFewGold;
                     break;
 
                 case VersionType.TaoistVsZombies:
-                    letter = tvzFewGold;
+                    productId = tvzFewGold;
                     break;
 
                 default:
@@ -38,21 +38,21 @@ public class IAPItems  {
                     break;
             }
 
-            return letter;
+            return productId;
         }
     }
 
     public static string IAP_SomeGold {
         get {
-            string letter = string.Empty;
+            string productId = string.Empty;
 
             switch (VersionsManager.instance.version) {
                 case VersionType.ChineseZombies:
-                    letter = czSomeGold;
+                    productId = czSomeGold;
                     break;
 
                 case VersionType.TaoistVsZombies:
-                    letter = tvzSomeGold;
+                    productId = tvzSomeGold;
                     break;
 
                 default:
@@ -60,21 +60,21 @@ public class IAPItems  {
                     break;
             }
 
-            return letter;
+            return productId;
         }
     }
 
     public static string IAP_MoreGold {
         get {
-            string letter = string.Empty;
+            string productId = string.Empty;
 
             switch (VersionsManager.instance.version) {
                 case VersionType.ChineseZombies:
-                    letter = czMoreGold;
+                    productId = czMoreGold;
                     break;
 
                 case VersionType.TaoistVsZombies:
-                    letter = tvzMoreGold;
+                    productId = tvzMoreGold;
                     break;
 
                 default:
@@ -82,21 +82,21 @@ public class IAPItems  {
                     break;
             }
 
-            return letter;
+            return productId;
         }
     }
 
     public static string IAP_LotsOfGold {
         get {
-            string letter = string.Empty;
+            string productId = string.Empty;
 
             switch (VersionsManager.instance.version) {
                 case VersionType.ChineseZombies:
-                    letter = czLotsOfGold;
+                    productId = czLotsOfGold;
                     break;
 
                 case VersionType.TaoistVsZombies:
-                    letter = tvzLotsOfGold;
+                    productId = tvzLotsOfGold;
                     break;
 
                 default:
@@ -104,21 +104,21 @@ public class IAPItems  {
                     break;
             }
 
-            return letter;
+            return productId;
         }
     }
 
     public static string IAP_FewSkillPoints {
         get {
-            string letter = string.Empty;
+            string productId = string.Empty;
 
             switch (VersionsManager.instance.version) {
                 case VersionType.ChineseZombies:
-                    letter = czFewSP;
+                    productId = czFewSP;
                     break;
 
                 case VersionType.TaoistVsZombies:
-                    letter = tvzFewSP;
+                    productId = tvzFewSP;
                     break;
 
                 default:
@@ -126,21 +126,21 @@ public class IAPItems  {
                     break;
             }
 
-            return letter;
+            return productId;
         }
     }
 
     public static string IAP_SomeSkillPoints {
         get {
-            string letter = string.Empty;
+            string productId = string.Empty;
 
             switch (VersionsManager.instance.version) {
                 case VersionType.ChineseZombies:
-                    letter = czSomeSP;
+                    productId = czSomeSP;
                     break;
 
                 case VersionType.TaoistVsZombies:
-                    letter = tvzSomeSP;
+                    productId = tvzSomeSP;
                     break;
 
                 default:
@@ -148,21 +148,21 @@ public class IAPItems  {
                     break;
             }
 
-            return letter;
+            return productId;
         }
     }
 
     public static string IAP_MoreSkillPoints {
         get {
-            string letter = string.Empty;
+            string productId = string.Empty;
 
             switch (VersionsManager.instance.version) {
                 case VersionType.ChineseZombies:
-                    letter = czMoreSP;
+                    productId = czMoreSP;
                     break;
 
                 case VersionType.TaoistVsZombies:
-                    letter = tvzMoreSP;
+                    productId = tvzMoreSP;
                     break;
 
                 default:
@@ -170,21 +170,21 @@ public class IAPItems  {
                     break;
             }
 
-            return letter;
+            return productId;
         }
     }
 
     public static string IAP_LotsOfSkillPoints {
         get {
-            string letter = string.Empty;
+            string productId = string.Empty;
 
             switch (VersionsManager.instance.version) {
                 case VersionType.ChineseZombies:
-                    letter = czLotsOfSP;
+                    productId = czLotsOfSP;
                     break;
 
                 case VersionType.TaoistVsZombies:
-                    letter = tvzLotsOfSP;
+                    productId = tvzLotsOfSP;
                     break;
 
                 default:
@@ -192,7 +192,7 @@ public class IAPItems  {
                     break;
             }
 
-            return letter;
+            return productId;
         }
     }
 }
