@@ -166,54 +166,54 @@ public class EquipUpgradeCtrl : MonoBehaviour {
 			Destroy(item.gameObject);
 		}
 		
-		StatEquip sta = GM.FindEquipStat(stat.strKey,stat.level + 1);
+		StatEquip nextStat = GM.FindEquipStat(stat.strKey,stat.level + 1);
 
 			if(stat.HP != 0){
 				EquipUpgradeInfo add = KMTools.AddChild<EquipUpgradeInfo>(tblStat.gameObject,preHP,true,false);
 				add.labPrevious.text = stat.HP.ToString();
-				add.labAfter.text = sta.HP.ToString();
+				add.labAfter.text = nextStat.HP.ToString();
 			}
 
 			if(stat.MP != 0){
 				EquipUpgradeInfo add = KMTools.AddChild<EquipUpgradeInfo>(tblStat.gameObject,preMP,true,false);
 				add.labPrevious.text = stat.MP.ToString();
-				add.labAfter.text = sta.MP.ToString();
+				add.labAfter.text = nextStat.MP.ToString();
 			}
 			
 			if(stat.ATK != 0){
 				EquipUpgradeInfo add = KMTools.AddChild<EquipUpgradeInfo>(tblStat.gameObject,preATK,true,false);
 				add.labPrevious.text = stat.ATK.ToString();
-				add.labAfter.text = sta.ATK.ToString();
+				add.labAfter.text = nextStat.ATK.ToString();
 			}
 
 			if(stat.DEF != 0){
 				EquipUpgradeInfo add = KMTools.AddChild<EquipUpgradeInfo>(tblStat.gameObject,preDEF,true,false);
 				add.labPrevious.text = stat.DEF.ToString();
-				add.labAfter.text = sta.DEF.ToString();
+				add.labAfter.text = nextStat.DEF.ToString();
 			}
 			
 			if(stat.moveSpeed != 0f){
 				EquipUpgradeInfo add = KMTools.AddChild<EquipUpgradeInfo>(tblStat.gameObject,preMoveSpeed,true,false);
 				add.labPrevious.text = stat.moveSpeed.ToString();
-				add.labAfter.text = sta.moveSpeed.ToString();
+				add.labAfter.text = nextStat.moveSpeed.ToString();
 			}
 			
 			if(stat.hitRecover != 0f){
 				EquipUpgradeInfo add = KMTools.AddChild<EquipUpgradeInfo>(tblStat.gameObject,preHitRecover,true,false);
 				add.labPrevious.text = stat.hitRecover.ToString();
-				add.labAfter.text = sta.hitRecover.ToString();
+				add.labAfter.text = nextStat.hitRecover.ToString();
 			}
 
 			if(stat.force != 0f){
 				EquipUpgradeInfo add = KMTools.AddChild<EquipUpgradeInfo>(tblStat.gameObject,preForce,true,false);
 				add.labPrevious.text = stat.force.ToString();
-				add.labAfter.text = sta.force.ToString();
+				add.labAfter.text = nextStat.force.ToString();
 			}
 			
 			if(stat.MPRecover != 0){
 				EquipUpgradeInfo add = KMTools.AddChild<EquipUpgradeInfo>(tblStat.gameObject,preMPRecover,true,false);
 				add.labPrevious.text = stat.MPRecover.ToString();
-				add.labAfter.text = sta.MPRecover.ToString();
+				add.labAfter.text = nextStat.MPRecover.ToString();
 			}
 
 		tblStat.repositionNow = true;
