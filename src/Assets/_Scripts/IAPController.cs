@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 public class IAPController : MonoBehaviour {
 
@@ -16,7 +15,6 @@ public class IAPController : MonoBehaviour {
 	private string curIAPString;
 
 	public static IAPController self;
-	private static Dictionary<string,int> at;
 
 	private int fewGolds = 55;
 	private int someGolds = 115;
